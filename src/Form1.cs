@@ -68,13 +68,13 @@ namespace ContactManager
 
             pictureBoxPhoto.Width   = iPW;
             pictureBoxPhoto.Height  = iPH;
-            bmDefImg = new Bitmap( strAppDir + "\\cdefimg.jpg" );
+            bmDefImg = new Bitmap( Path.Combine( strAppDir, "cdefimg.jpg" ) );
             // The image list stretches every added picture to exactly the slot size; photos are
             // passed through it to get that size.
             imageListApps.ImageSize = new Size( iPW, iPH );
             comboBoxDefAction.SelectedIndex = 0;
 
-            string short_sms = strAppDir + "\\short_sms.txt";
+            string short_sms = Path.Combine( strAppDir, "short_sms.txt" );
             string sms_text;
 
             comboBox1.Enabled = false;
@@ -113,7 +113,7 @@ namespace ContactManager
 
             // The bitmap is named after the slot, for example "i3.bmp" for slot "3", and the
             // "Image" value stores only the slot text.
-            pictureBoxPhoto.Image.Save( strAppDir + "\\i" + strPos + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp );
+            pictureBoxPhoto.Image.Save( Path.Combine( strAppDir, "i" + strPos + ".bmp" ), System.Drawing.Imaging.ImageFormat.Bmp );
 
             RegistryKey rk;
             rk = Registry.CurrentUser.CreateSubKey( "SOFTWARE\\SELVILINContactManager\\Today\\Items\\" + strPos );
