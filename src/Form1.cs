@@ -78,11 +78,11 @@ namespace ContactManager
             string sms_text;
 
             comboBox1.Enabled = false;
+            comboBox1.Items.Clear();
             if( File.Exists( short_sms ) )
             {
                 using( StreamReader sw = File.OpenText( short_sms ) )
                 {
-                    comboBox1.Items.Clear();
                     comboBox1.BeginUpdate();
                     // Each non-empty line of short_sms.txt becomes one short message, and its list
                     // position is what gets saved as "ShortSMS".
@@ -132,6 +132,7 @@ namespace ContactManager
             else
                 rk.SetValue( "ShortSMS", "-1" );
             rk.Flush();
+            rk.Close();
             Close();
         }
 
@@ -186,10 +187,12 @@ namespace ContactManager
                 if( comboBoxNumbers.Items.Count > 0 )
                 {
                     comboBoxNumbers.SelectedIndex = 0;
-                    // OK is enabled only when the contact has at least one number, because saving
-                    // reads the selected number.
-                    menuItem1.Enabled = true;
+                    // OK is enabled only when a slot was given and the contact has at least one
+                    // number, because saving reads both.
+                    menuItem1.Enabled = null != strPos;
                 }
+                else
+                    menuItem1.Enabled = false;
                 textBoxContact.Text = c.FileAs;
 
                 textBoxContact.Enabled = true;
@@ -207,6 +210,7 @@ namespace ContactManager
                 imageListApps.Images.Add( bm );
                 pictureBoxPhoto.Image = imageListApps.Images[0];
                 imageListApps.Images.Clear();
+                bm.Dispose();
             }
         }
 

@@ -157,6 +157,10 @@ namespace ContactManager.Tests
             Assert.Equal( 0, Get<ComboBox>( form, "comboBoxNumbers" ).SelectedIndex );
             AssertRed( Get<PictureBox>( form, "pictureBoxPhoto" ).Image, 45, 60 );
             Assert.True( Get<MenuItem>( form, "menuItem1" ).Enabled );
+
+            answers.Enqueue( Pick( "Empty" ) );
+            Get<Button>( form, "button1" ).PerformClick();
+            Assert.False( Get<MenuItem>( form, "menuItem1" ).Enabled );
         }
 
         [Fact]
@@ -205,12 +209,14 @@ namespace ContactManager.Tests
                     new[] { "Image", "Name", "Number", "NumberType", "NumberTypeID", "DefAction", "ShortSMS" }.Select( v => rk.GetValue( v ) ) );
             }
 
-            Write( "short_sms.txt" );
+            File.Delete( Path.Combine( strAppDir, "short_sms.txt" ) );
             form = Start( new[] { "-pos=7" }, Pick( "Full" ) );
+            Get<ComboBox>( form, "comboBoxDefAction" ).SelectedIndex = 3;
             Get<MenuItem>( form, "menuItem1" ).PerformClick();
             using( RegistryKey rk = Registry.CurrentUser.OpenSubKey( Items + "7" ) )
             {
                 Assert.Equal( "m", rk.GetValue( "Number" ) );
+                Assert.Equal( "2", rk.GetValue( "DefAction" ) );
                 Assert.Equal( "-1", rk.GetValue( "ShortSMS" ) );
             }
             Registry.CurrentUser.DeleteSubKeyTree( Items + "7" );
