@@ -3,18 +3,18 @@ namespace ContactManager
     partial class Form1
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.MainMenu mainMenu1;
-        private System.Windows.Forms.MenuItem menuItem1;
-        private System.Windows.Forms.MenuItem menuItem2;
+        private System.Windows.Forms.MainMenu mainMenu;
+        private System.Windows.Forms.MenuItem menuItemOk;
+        private System.Windows.Forms.MenuItem menuItemCancel;
         private System.Windows.Forms.Panel panel;
         private System.Windows.Forms.ImageList imageListApps;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelWait;
         private System.Windows.Forms.ComboBox comboBoxNumbers;
         private System.Windows.Forms.TextBox textBoxContact;
         private System.Windows.Forms.PictureBox pictureBoxPhoto;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonChooseContact;
         private System.Windows.Forms.ComboBox comboBoxDefAction;
-        private System.Windows.Forms.ComboBox comboBox1;
+        private System.Windows.Forms.ComboBox comboBoxShortSMS;
 
         protected override void Dispose(bool disposing)
         {
@@ -27,58 +27,58 @@ namespace ContactManager
 
         private void InitializeComponent()
         {
-            this.mainMenu1 = new System.Windows.Forms.MainMenu();
-            this.menuItem1 = new System.Windows.Forms.MenuItem();
-            this.menuItem2 = new System.Windows.Forms.MenuItem();
+            this.mainMenu = new System.Windows.Forms.MainMenu();
+            this.menuItemOk = new System.Windows.Forms.MenuItem();
+            this.menuItemCancel = new System.Windows.Forms.MenuItem();
             this.panel = new System.Windows.Forms.Panel();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.comboBoxShortSMS = new System.Windows.Forms.ComboBox();
             this.comboBoxDefAction = new System.Windows.Forms.ComboBox();
             this.comboBoxNumbers = new System.Windows.Forms.ComboBox();
             this.textBoxContact = new System.Windows.Forms.TextBox();
             this.pictureBoxPhoto = new System.Windows.Forms.PictureBox();
-            this.button1 = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.buttonChooseContact = new System.Windows.Forms.Button();
+            this.labelWait = new System.Windows.Forms.Label();
             this.imageListApps = new System.Windows.Forms.ImageList();
             this.panel.SuspendLayout();
             this.SuspendLayout();
             // 
-            // mainMenu1
+            // mainMenu
             // 
-            this.mainMenu1.MenuItems.Add( this.menuItem1 );
-            this.mainMenu1.MenuItems.Add( this.menuItem2 );
+            this.mainMenu.MenuItems.Add( this.menuItemOk );
+            this.mainMenu.MenuItems.Add( this.menuItemCancel );
             // 
-            // menuItem1
+            // menuItemOk
             // 
-            this.menuItem1.Text = "Ok";
-            this.menuItem1.Click += new System.EventHandler( this.menuItem1_Click );
+            this.menuItemOk.Text = "Ok";
+            this.menuItemOk.Click += new System.EventHandler( this.menuItemOk_Click );
             // 
-            // menuItem2
+            // menuItemCancel
             // 
-            this.menuItem2.Text = "Отмена";
-            this.menuItem2.Click += new System.EventHandler( this.menuItem2_Click );
+            this.menuItemCancel.Text = "Отмена";
+            this.menuItemCancel.Click += new System.EventHandler( this.menuItemCancel_Click );
             // 
             // panel
             // 
-            this.panel.Controls.Add( this.comboBox1 );
+            this.panel.Controls.Add( this.comboBoxShortSMS );
             this.panel.Controls.Add( this.comboBoxDefAction );
             this.panel.Controls.Add( this.comboBoxNumbers );
             this.panel.Controls.Add( this.textBoxContact );
             this.panel.Controls.Add( this.pictureBoxPhoto );
-            this.panel.Controls.Add( this.button1 );
-            this.panel.Controls.Add( this.label1 );
+            this.panel.Controls.Add( this.buttonChooseContact );
+            this.panel.Controls.Add( this.labelWait );
             this.panel.Location = new System.Drawing.Point( 0, 0 );
             this.panel.Name = "panel";
             this.panel.Size = new System.Drawing.Size( 240, 265 );
             // 
-            // comboBox1
+            // comboBoxShortSMS
             // 
-            this.comboBox1.Items.Add( "Выбор акции при клике" );
-            this.comboBox1.Items.Add( "Звонок контакту" );
-            this.comboBox1.Items.Add( "Новое SMS для контакта" );
-            this.comboBox1.Location = new System.Drawing.Point( 18, 114 );
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size( 207, 22 );
-            this.comboBox1.TabIndex = 9;
+            this.comboBoxShortSMS.Items.Add( "Выбор акции при клике" );
+            this.comboBoxShortSMS.Items.Add( "Звонок контакту" );
+            this.comboBoxShortSMS.Items.Add( "Новое SMS для контакта" );
+            this.comboBoxShortSMS.Location = new System.Drawing.Point( 18, 114 );
+            this.comboBoxShortSMS.Name = "comboBoxShortSMS";
+            this.comboBoxShortSMS.Size = new System.Drawing.Size( 207, 22 );
+            this.comboBoxShortSMS.TabIndex = 9;
             // 
             // comboBoxDefAction
             // 
@@ -114,25 +114,25 @@ namespace ContactManager
             this.pictureBoxPhoto.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBoxPhoto.Click += new System.EventHandler( this.pictureBoxPhoto_Click );
             // 
-            // button1
+            // buttonChooseContact
             // 
-            this.button1.Location = new System.Drawing.Point( 18, 3 );
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size( 207, 22 );
-            this.button1.TabIndex = 2;
-            this.button1.Text = "Выбрать другой контакт...";
-            this.button1.Click += new System.EventHandler( this.button1_Click );
+            this.buttonChooseContact.Location = new System.Drawing.Point( 18, 3 );
+            this.buttonChooseContact.Name = "buttonChooseContact";
+            this.buttonChooseContact.Size = new System.Drawing.Size( 207, 22 );
+            this.buttonChooseContact.TabIndex = 2;
+            this.buttonChooseContact.Text = "Выбрать другой контакт...";
+            this.buttonChooseContact.Click += new System.EventHandler( this.buttonChooseContact_Click );
             // 
-            // label1
+            // labelWait
             // 
-            this.label1.BackColor = System.Drawing.Color.Transparent;
-            this.label1.Font = new System.Drawing.Font( "Tahoma", 14F, System.Drawing.FontStyle.Regular );
-            this.label1.Location = new System.Drawing.Point( 14, 205 );
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size( 211, 60 );
-            this.label1.Text = "Обновление вкладки... Ждите...";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.label1.Visible = false;
+            this.labelWait.BackColor = System.Drawing.Color.Transparent;
+            this.labelWait.Font = new System.Drawing.Font( "Tahoma", 14F, System.Drawing.FontStyle.Regular );
+            this.labelWait.Location = new System.Drawing.Point( 14, 205 );
+            this.labelWait.Name = "labelWait";
+            this.labelWait.Size = new System.Drawing.Size( 211, 60 );
+            this.labelWait.Text = "Обновление вкладки... Ждите...";
+            this.labelWait.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.labelWait.Visible = false;
             // 
             // imageListApps
             // 
@@ -145,7 +145,7 @@ namespace ContactManager
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size( 240, 268 );
             this.Controls.Add( this.panel );
-            this.Menu = this.mainMenu1;
+            this.Menu = this.mainMenu;
             this.Name = "Form1";
             this.Text = "Менеджер контактов";
             this.panel.ResumeLayout( false );

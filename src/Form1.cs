@@ -25,7 +25,7 @@ namespace ContactManager
         public Form1(string[] args)
         {
             InitializeComponent();
-            menuItem1.Enabled   = false;
+            menuItemOk.Enabled   = false;
             textBoxContact.Enabled = false;
             comboBoxNumbers.Enabled = false;
             pictureBoxPhoto.Enabled = false;
@@ -39,7 +39,7 @@ namespace ContactManager
             if( args.Length == 0 )
             {
                 MessageBox.Show( "Неправильные параметры командной строки" );
-                menuItem1.Enabled   = false;
+                menuItemOk.Enabled   = false;
             }
             else
             {
@@ -77,35 +77,35 @@ namespace ContactManager
             string short_sms = Path.Combine( strAppDir, "short_sms.txt" );
             string sms_text;
 
-            comboBox1.Enabled = false;
-            comboBox1.Items.Clear();
+            comboBoxShortSMS.Enabled = false;
+            comboBoxShortSMS.Items.Clear();
             if( File.Exists( short_sms ) )
             {
                 using( StreamReader sw = File.OpenText( short_sms ) )
                 {
-                    comboBox1.BeginUpdate();
+                    comboBoxShortSMS.BeginUpdate();
                     // Each non-empty line of short_sms.txt becomes one short message, and its list
                     // position is what gets saved as "ShortSMS".
                     while( ( sms_text = sw.ReadLine() ) != null )
                     {
                         if( sms_text.Length > 0 )
-                            comboBox1.Items.Add( sms_text );
+                            comboBoxShortSMS.Items.Add( sms_text );
                     }
                     sw.Close();
-                    comboBox1.EndUpdate();
-                    if( comboBox1.Items.Count > 0 )
-                        comboBox1.SelectedIndex = 0;
+                    comboBoxShortSMS.EndUpdate();
+                    if( comboBoxShortSMS.Items.Count > 0 )
+                        comboBoxShortSMS.SelectedIndex = 0;
                 }
             }
             // The contact picker opens at once, and the form stays disabled until a contact with
             // at least one number is chosen.
-            button1_Click( null, null );
+            buttonChooseContact_Click( null, null );
         }
 
 
-        private void menuItem1_Click(object sender, EventArgs e)
+        private void menuItemOk_Click(object sender, EventArgs e)
         {
-            label1.Visible = true;
+            labelWait.Visible = true;
             // Lets the "please wait" label paint before the blocking save and registry writes.
             Application.DoEvents();
 
@@ -127,8 +127,8 @@ namespace ContactManager
             rk.SetValue( "NumberTypeID", strNum.Substring(strNum.IndexOf( ", " ) + 2 ));
             rk.SetValue( "DefAction", comboBoxDefAction.SelectedIndex.ToString() );
             // "-1" marks that no short-message list was loaded.
-            if( comboBox1.Items.Count > 0 )
-                rk.SetValue( "ShortSMS", comboBox1.SelectedIndex.ToString() );
+            if( comboBoxShortSMS.Items.Count > 0 )
+                rk.SetValue( "ShortSMS", comboBoxShortSMS.SelectedIndex.ToString() );
             else
                 rk.SetValue( "ShortSMS", "-1" );
             rk.Flush();
@@ -136,12 +136,12 @@ namespace ContactManager
             Close();
         }
 
-        private void menuItem2_Click(object sender, EventArgs e)
+        private void menuItemCancel_Click(object sender, EventArgs e)
         {
             Close();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonChooseContact_Click(object sender, EventArgs e)
         {
             ChooseContactDialog cd = new ChooseContactDialog();
 
@@ -189,10 +189,10 @@ namespace ContactManager
                     comboBoxNumbers.SelectedIndex = 0;
                     // OK is enabled only when a slot was given and the contact has at least one
                     // number, because saving reads both.
-                    menuItem1.Enabled = null != strPos;
+                    menuItemOk.Enabled = null != strPos;
                 }
                 else
-                    menuItem1.Enabled = false;
+                    menuItemOk.Enabled = false;
                 textBoxContact.Text = c.FileAs;
 
                 textBoxContact.Enabled = true;
@@ -216,15 +216,15 @@ namespace ContactManager
 
         private void comboBoxDefAction_SelectedIndexChanged(object sender, EventArgs e)
         {
-            comboBox1.Enabled = false;
+            comboBoxShortSMS.Enabled = false;
             // Index 3 is the short-message action, which needs a loaded message; when none exists
             // the choice falls back to a new text message at index 2.
             if( comboBoxDefAction.SelectedIndex == 3 )
             {
-                if( comboBox1.Items.Count > 0 )
+                if( comboBoxShortSMS.Items.Count > 0 )
                 {
-                    comboBox1.SelectedIndex = 0;
-                    comboBox1.Enabled = true;
+                    comboBoxShortSMS.SelectedIndex = 0;
+                    comboBoxShortSMS.Enabled = true;
                 }
                 else
                     comboBoxDefAction.SelectedIndex = 2;

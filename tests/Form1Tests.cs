@@ -123,14 +123,14 @@ namespace ContactManager.Tests
                 dialog => Click( dialog, "Cancel" ) );
             Assert.Equal( "Неправильные параметры командной строки", message );
             Assert.Equal( new Size( 45, 60 ), Get<PictureBox>( form, "pictureBoxPhoto" ).Size );
-            Assert.False( Get<MenuItem>( form, "menuItem1" ).Enabled );
+            Assert.False( Get<MenuItem>( form, "menuItemOk" ).Enabled );
         }
 
         [Fact]
         public void ShortMessagesAreTheNonEmptyLines()
         {
             Write( "short_sms.txt", "Call me", "", "Busy" );
-            ComboBox messages = Get<ComboBox>( Start( new[] { "-pos=1" }, Pick( "Full" ) ), "comboBox1" );
+            ComboBox messages = Get<ComboBox>( Start( new[] { "-pos=1" }, Pick( "Full" ) ), "comboBoxShortSMS" );
             Assert.Equal( new object[] { "Call me", "Busy" }, messages.Items.Cast<object>() );
             Assert.Equal( 0, messages.SelectedIndex );
         }
@@ -142,10 +142,10 @@ namespace ContactManager.Tests
             Assert.Equal( "Empty", Get<TextBox>( form, "textBoxContact" ).Text );
             Assert.Empty( Get<ComboBox>( form, "comboBoxNumbers" ).Items );
             Assert.Same( Get<Bitmap>( form, "bmDefImg" ), Get<PictureBox>( form, "pictureBoxPhoto" ).Image );
-            Assert.False( Get<MenuItem>( form, "menuItem1" ).Enabled );
+            Assert.False( Get<MenuItem>( form, "menuItemOk" ).Enabled );
 
             answers.Enqueue( Pick( "Full" ) );
-            Get<Button>( form, "button1" ).PerformClick();
+            Get<Button>( form, "buttonChooseContact" ).PerformClick();
             Assert.Equal( "Full", Get<TextBox>( form, "textBoxContact" ).Text );
             Assert.Equal( new object[]
                 {
@@ -156,11 +156,11 @@ namespace ContactManager.Tests
                 Get<ComboBox>( form, "comboBoxNumbers" ).Items.Cast<object>() );
             Assert.Equal( 0, Get<ComboBox>( form, "comboBoxNumbers" ).SelectedIndex );
             AssertRed( Get<PictureBox>( form, "pictureBoxPhoto" ).Image, 45, 60 );
-            Assert.True( Get<MenuItem>( form, "menuItem1" ).Enabled );
+            Assert.True( Get<MenuItem>( form, "menuItemOk" ).Enabled );
 
             answers.Enqueue( Pick( "Empty" ) );
-            Get<Button>( form, "button1" ).PerformClick();
-            Assert.False( Get<MenuItem>( form, "menuItem1" ).Enabled );
+            Get<Button>( form, "buttonChooseContact" ).PerformClick();
+            Assert.False( Get<MenuItem>( form, "menuItemOk" ).Enabled );
         }
 
         [Fact]
@@ -178,16 +178,16 @@ namespace ContactManager.Tests
         {
             Write( "short_sms.txt", "Call me", "Busy" );
             Form1 form = Start( new[] { "-pos=1" }, Pick( "Full" ) );
-            Get<ComboBox>( form, "comboBox1" ).SelectedIndex = 1;
+            Get<ComboBox>( form, "comboBoxShortSMS" ).SelectedIndex = 1;
             Get<ComboBox>( form, "comboBoxDefAction" ).SelectedIndex = 3;
-            Assert.True( Get<ComboBox>( form, "comboBox1" ).Enabled );
-            Assert.Equal( 0, Get<ComboBox>( form, "comboBox1" ).SelectedIndex );
+            Assert.True( Get<ComboBox>( form, "comboBoxShortSMS" ).Enabled );
+            Assert.Equal( 0, Get<ComboBox>( form, "comboBoxShortSMS" ).SelectedIndex );
 
             Write( "short_sms.txt" );
             form = Start( new[] { "-pos=1" }, Pick( "Full" ) );
             Get<ComboBox>( form, "comboBoxDefAction" ).SelectedIndex = 3;
             Assert.Equal( 2, Get<ComboBox>( form, "comboBoxDefAction" ).SelectedIndex );
-            Assert.False( Get<ComboBox>( form, "comboBox1" ).Enabled );
+            Assert.False( Get<ComboBox>( form, "comboBoxShortSMS" ).Enabled );
         }
 
         [Fact]
@@ -198,8 +198,8 @@ namespace ContactManager.Tests
             Form1 form = Start( new[] { "-pos=7", "-pw=50", "-ph=70" }, Pick( "Full" ) );
             Get<ComboBox>( form, "comboBoxNumbers" ).SelectedIndex = 1;
             Get<ComboBox>( form, "comboBoxDefAction" ).SelectedIndex = 3;
-            Get<ComboBox>( form, "comboBox1" ).SelectedIndex = 1;
-            Get<MenuItem>( form, "menuItem1" ).PerformClick();
+            Get<ComboBox>( form, "comboBoxShortSMS" ).SelectedIndex = 1;
+            Get<MenuItem>( form, "menuItemOk" ).PerformClick();
             Assert.True( form.IsDisposed );
             using( Bitmap saved = new Bitmap( Path.Combine( strAppDir, "i7.bmp" ) ) )
                 AssertRed( saved, 50, 70 );
@@ -212,7 +212,7 @@ namespace ContactManager.Tests
             File.Delete( Path.Combine( strAppDir, "short_sms.txt" ) );
             form = Start( new[] { "-pos=7" }, Pick( "Full" ) );
             Get<ComboBox>( form, "comboBoxDefAction" ).SelectedIndex = 3;
-            Get<MenuItem>( form, "menuItem1" ).PerformClick();
+            Get<MenuItem>( form, "menuItemOk" ).PerformClick();
             using( RegistryKey rk = Registry.CurrentUser.OpenSubKey( Items + "7" ) )
             {
                 Assert.Equal( "m", rk.GetValue( "Number" ) );
@@ -227,7 +227,7 @@ namespace ContactManager.Tests
         {
             Registry.CurrentUser.DeleteSubKeyTree( Items + "8", false );
             Form1 form = Start( new[] { "-pos=8" }, Pick( "Full" ) );
-            Get<MenuItem>( form, "menuItem2" ).PerformClick();
+            Get<MenuItem>( form, "menuItemCancel" ).PerformClick();
             Assert.True( form.IsDisposed );
             Assert.Null( Registry.CurrentUser.OpenSubKey( Items + "8" ) );
         }
