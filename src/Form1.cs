@@ -81,17 +81,17 @@ namespace ContactManager
             comboBoxShortSMS.Items.Clear();
             if( File.Exists( short_sms ) )
             {
-                using( StreamReader sw = File.OpenText( short_sms ) )
+                using( StreamReader sr = File.OpenText( short_sms ) )
                 {
                     comboBoxShortSMS.BeginUpdate();
                     // Each non-empty line of short_sms.txt becomes one short message, and its list
                     // position is what gets saved as "ShortSMS".
-                    while( ( sms_text = sw.ReadLine() ) != null )
+                    while( ( sms_text = sr.ReadLine() ) != null )
                     {
                         if( sms_text.Length > 0 )
                             comboBoxShortSMS.Items.Add( sms_text );
                     }
-                    sw.Close();
+                    sr.Close();
                     comboBoxShortSMS.EndUpdate();
                     if( comboBoxShortSMS.Items.Count > 0 )
                         comboBoxShortSMS.SelectedIndex = 0;
