@@ -109,7 +109,7 @@ namespace ContactManager
             // Lets the "please wait" label paint before the blocking save and registry writes.
             Application.DoEvents();
 
-            string strNum = (comboBoxNumbers.Items[comboBoxNumbers.SelectedIndex]).ToString();
+            string strNum = comboBoxNumbers.Items[comboBoxNumbers.SelectedIndex].ToString();
 
             // The bitmap is named after the slot, for example "i3.bmp" for slot "3", and the
             // "Image" value stores only the slot text.
